@@ -1,6 +1,7 @@
 using System;
 using Microsoft.VisualStudio.Coverage;
-class Calculator
+namespace ConsoleCalculator;
+class Program
 {
     static bool IsOperator(string value)
     {
@@ -8,6 +9,22 @@ class Calculator
             return true;
         else
             return false;
+    }
+    static int Add(int p1, int p2)
+    {
+        return p1 + p2;
+    }
+    static int Subtract(int p1, int p2)
+    {
+        return p1 - p2;
+    }
+    static int Multiply(int p1, int p2)
+    {
+        return p1 * p2;
+    }
+    static int Divide(int p1, int p2)
+    {
+        return p1 / p2;
     }
     static void Main(string[] args)
     {
