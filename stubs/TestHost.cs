@@ -70,9 +70,7 @@ class TestHost : TestContext
         {
             table.Rows.Add(lines[i].Split(','));
         }
-        DataRow[] rows = new DataRow[table.Rows.Count];
-        table.Rows.CopyTo(rows, 0);
-        return rows;
+        return table.Select();
     }
 
     static int Main()
