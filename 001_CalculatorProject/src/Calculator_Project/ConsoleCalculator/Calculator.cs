@@ -33,7 +33,7 @@ class Program
         {
             if (args.Length == 3)
             {
-                if (IsOperator(args[1]) == true)
+                if (IsOperator(args[1]) == true && double.TryParse(args[0], out result) && double.TryParse(args[2], out result))
                 {
                     switch (args[1])
                     {

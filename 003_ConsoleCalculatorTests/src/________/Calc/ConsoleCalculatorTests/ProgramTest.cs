@@ -57,9 +57,11 @@ namespace ConsoleCalculatorTests
 
             Program_Accessor.Main(new string[] { "7", "/", "0" });
             Program_Accessor.Main(new string[] { "1", "x", "2" });
+            Program_Accessor.Main(new string[] { "one", "+", "2" });
             Program_Accessor.Main(new string[] { "1", "2" });
             Program_Accessor.Main(new string[0]);
             Assert.AreEqual("Can't divide by zero!" + Environment.NewLine
+                + "Wrong Enter!!!\n Please Enter double, char, double!!!" + Environment.NewLine
                 + "Wrong Enter!!!\n Please Enter double, char, double!!!" + Environment.NewLine
                 + "Invalid Number Of Arguments" + Environment.NewLine
                 + "Please Enter The Operator With 2 Numbers You Want To Operate With" + Environment.NewLine, output.ToString());
