@@ -16,9 +16,8 @@ namespace Microsoft.VisualStudio.Coverage
         {
             if (!m_Registered)
             {
-                uint num = VSCoverRegisterAssembly(0, m_vscov, null);
-                bool flag = uint.MaxValue != num;
-                m_Registered = flag;
+                uint status = VSCoverRegisterAssembly(0, m_vscov, null);
+                m_Registered = uint.MaxValue != status;
             }
         }
     }
